@@ -75,6 +75,14 @@ namespace RenviNia
 		private static int iksac = 0;
 		private static int ik = -200;
 
+		public Form1()
+		{
+			// Okna rysunkowe muszą istnieć przed InitializeComponent, bo układ kontrolek wywołuje już pictureBox1_Resize
+			Okno = new TOkno();
+			OknoW = new TOkno();
+			InitializeComponent();
+		}
+
 		// ------------------
 		//  Form1_Load
 		// ------------------
@@ -121,6 +129,16 @@ namespace RenviNia
 			Okno.Skala(-1.1 * Lpol, 1.1 * Lpol, -1.1 * PoleSZ, 1.1 * PoleSZ);
 			Okno.klotka = true;
 			twardeKule = true;
+		}
+
+		// Całkowita energia kinetyczna, masa jednostkowa
+		private double EnergiaKinetyczna()
+		{
+			int i;
+			double Suma = 0;
+			for(i = 0; i < V.Length; i++)
+				Suma = Suma + 0.5 * Module1.sumakw(ref V[i]);
+			return Suma;
 		}
 
 		private WK2 SredniaPredkosc()
@@ -572,7 +590,7 @@ namespace RenviNia
 			Zwykla = Color.White;
 			// This handler is also wired to checkBoxTraj, so toggling trajectories clears the
 			// drawn paths.
-			Okno.GraphicsBMP().Clear(Zwykla);
+			Okno.GraphicsBMP()?.Clear(Zwykla);
 			this.pictureBox1.Invalidate();
 		}
 

@@ -1,0 +1,85 @@
+using System;
+
+namespace RenviNia
+{
+	// Funkcje pomocnicze: losowanie, działania na wektorach WK2, zmiana rozmiaru tablic
+	// i rozkład Maxwella rysowany nad histogramem.
+	public static class Module1
+	{
+		private static Random los = new Random();
+
+		public static double fz = 0.05;  // <- temperatura krzywej, suwak Trm
+
+		public static void srand(uint ziarno)
+		{
+			los = new Random((int)ziarno);
+		}
+
+		public static int rand()
+		{
+			return los.Next(32768);
+		}
+
+		// Bieżący czas w sekundach
+		public static long ma(int t)
+		{
+			return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		}
+
+		public static WK2 lx(ref WK2 a, ref WK2 b)
+		{
+			return new WK2(a.x + b.x, a.y + b.y);
+		}
+
+		public static WK2 ly(ref WK2 a, ref WK2 b)
+		{
+			return new WK2(a.x - b.x, a.y - b.y);
+		}
+
+		public static WK2 lz(double s, ref WK2 a)
+		{
+			return new WK2(s * a.x, s * a.y);
+		}
+
+		public static WK2 lz(ref WK2 a, double s)
+		{
+			return lz(s, ref a);
+		}
+
+		public static double MSk(ref WK2 a, ref WK2 b)
+		{
+			return a.x * b.x + a.y * b.y;
+		}
+
+		public static double sumakw(ref WK2 a)
+		{
+			return MSk(ref a, ref a);
+		}
+
+		public static double modul(ref WK2 a)
+		{
+			return Math.Sqrt(sumakw(ref a));
+		}
+
+		public static void mj(ref int[] a, int n)
+		{
+			Array.Resize(ref a, n);
+		}
+
+		public static void mk(ref WK2[] a, int n)
+		{
+			Array.Resize(ref a, n);
+		}
+
+		public static void ml(ref bool[] a, int n)
+		{
+			Array.Resize(ref a, n);
+		}
+
+		// Gęstość rozkładu Maxwella prędkości w 2-D w temperaturze fz
+		public static double mc(double v)
+		{
+			return v / fz * Math.Exp(-v * v / (2 * fz));
+		}
+	}
+}
