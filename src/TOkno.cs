@@ -60,7 +60,7 @@ public partial class TOkno : IDisposable
 
 	public int promien;
 
-	private static bool poprzedniaKlotka;
+	private bool poprzedniaKlotka;
 
 	private static int poprzedniX;
 
@@ -110,8 +110,8 @@ public partial class TOkno : IDisposable
 
 	public void UstawPromienX(double r)
 	{
-		// Converts a real length to a pixel radius using the vertical scale only.
-		promien = (int)(r * (double)Height / (Yk - Yp));
+		// Converts a real length to a pixel radius using the horizontal scale.
+		promien = (int)(r * (double)Width / (Xk - Xp));
 	}
 
 	//
@@ -279,7 +279,7 @@ public partial class TOkno : IDisposable
 		Height = uchwyt.ClipRectangle.Height;
 		bool flag2 = Width != width || Height != height;
 		grafPBox = uchwyt.Graphics;
-		// poprzedniaKlotka is static, so it is shared by every TOkno instance. Switching klotka on
+		// poprzedniaKlotka keeps this window's previous klotka. Switching klotka on
 		// rescales with the current Width and Height, which were updated just above.
 		if (klotka && poprzedniaKlotka != klotka)
 		{
@@ -810,9 +810,9 @@ public partial class TOkno : IDisposable
 	public bool UsunElement(ref WK2[] P, int nr)
 	{
 		bool result;
-		// Index 0 is never removed. Out-of-range indices return false and leave the array
+		// Out-of-range indices return false and leave the array
 		// untouched.
-		if (nr < 1 || nr >= P.Length)
+		if (nr < 0 || nr >= P.Length)
 		{
 			result = false;
 		}

@@ -471,9 +471,9 @@ namespace RenviNia
 
 				WK2 t0 = new WK2((Lpol - rf) * rx, (Hpol - rf) * ry);
 				R[i] = t0;
-				// The starting velocity components lie in [-1, -0.98].
-				rx = 0.00002 * (Module1.rand() % 1000) - 1;
-				ry = 0.00002 * (Module1.rand() % 1000) - 1;
+				// The starting velocity components lie in [-1, 0.998].
+				rx = 0.002 * (Module1.rand() % 1000) - 1;
+				ry = 0.002 * (Module1.rand() % 1000) - 1;
 				WK2 t1 = new WK2(rx, ry);
 				V[i] = t1;
 			}
@@ -600,6 +600,8 @@ namespace RenviNia
 			Okno.UchwycPunkt(e, R);		// Info dla MouseMove
 			Okno.WstawPunkt(e, ref R);
 			Okno.UsunPunkt(e, ref R);
+			ZmienRozmiarTablic(R.Length);
+			IndeksyPeriodzcynych();
 			this.pictureBox1.Invalidate();
 		}   //  Mouse Down   ================================
 
@@ -724,6 +726,7 @@ namespace RenviNia
 			if(DopelnijZerowanieDiagramu == true) // przeslane z Button4
 			{
 				iksac = 0;
+				sumac = 0;
 				ik = -200;
 				DopelnijZerowanieDiagramu = false; // zrobione, można zerować od nowa
 			}
