@@ -111,6 +111,7 @@ namespace RenviNia
 			PudloK = new WK2[2];
 			NrZLewej = new int[0];
 			NrZPrawej = new int[0];
+			twardeKule = true;
 
 			ZmienRozmiarTablic(10);
 
@@ -128,7 +129,6 @@ namespace RenviNia
 			// aspect ratio.
 			Okno.Skala(-1.1 * Lpol, 1.1 * Lpol, -1.1 * PoleSZ, 1.1 * PoleSZ);
 			Okno.klotka = true;
-			twardeKule = true;
 		}
 
 		// Całkowita energia kinetyczna, masa jednostkowa
