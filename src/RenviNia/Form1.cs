@@ -741,7 +741,7 @@ namespace RenviNia
 					// Speeds are scaled by 100 and rounded, so each bin is 0.01 wide: speed 1.234
 					// gives 123.9 and lands in bin 123. Speeds of 5.995 or more give 600 or above
 					// and are left out of the histogram.
-					ee = (int)(100 * Module1.modul(ref V[i]) + 0.5); //prędkość 100 razy większa !!!
+					ee = Math.Floor(100 * Module1.modul(ref V[i]) + 0.5); //prędkość 100 razy większa !!!
 					if(ee < 600)
 						D[(int)ee] = D[(int)ee] + 1; 
 				}

@@ -285,20 +285,21 @@ namespace RenviNia.Tests
 		}
 
 		[Fact]
-		public void Histogram_PercentPerBinOfOneHundredthAfterTheTwoHundredTickWait()
+		public void Histogram_PercentPerBinOfOneHundredthAfterTheTwoHundredTickWait_FastParticlesLeftOut()
 		{
 			using(Form1 f = Uruchom())
 			{
-				Przewin(f, "SBarN", 1);
-				Ustaw(f, "R", new[] { new WK2(0, 0) });
-				Ustaw(f, "V", new[] { new WK2(0.3, 0.4) });
+				// The second particle is as fast as a Lennard-Jones pair started overlapping.
+				Przewin(f, "SBarN", 2);
+				Ustaw(f, "R", new[] { new WK2(0, 0), new WK2(0, 10) });
+				Ustaw(f, "V", new[] { new WK2(0.3, 0.4), new WK2(3e7, 0) });
 				Tick(f, 200);
 				Assert.Equal(0, Pole<int[]>(f, "D").Sum());
 				Tick(f, 199);
 				Assert.Equal(0, Pole<double[]>(f, "Diag").Sum());
 				Tick(f);
-				Assert.Equal(100.0, Pole<double[]>(f, "Diag")[50], 9);
-				Assert.Equal(100.0, Pole<double[]>(f, "Diag").Sum(), 9);
+				Assert.Equal(50.0, Pole<double[]>(f, "Diag")[50], 9);
+				Assert.Equal(50.0, Pole<double[]>(f, "Diag").Sum(), 9);
 			}
 		}
 
