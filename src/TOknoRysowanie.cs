@@ -8,13 +8,22 @@ public partial class TOkno
 
 	//
 	// Summary:
+	//     Położenie i-tego z podzN równych podziałów zakresu p..k, zaokrąglone do ziarna.
+	private double Podzial(double zia, double p, double k, int i)
+	{
+		double result = FunZiarna(zia, p + (k - p) * (double)i / (double)podzN);
+		return result;
+	}
+
+	//
+	// Summary:
 	//     Rysuje siatkę w podzN równych odstępach na każdej osi.
 	public void Siatka()
 	{
 		for (int i = 0; i <= podzN; i++)
 		{
-			int num = ex(FunZiarna(ziaX, Xp + (Xk - Xp) * (double)i / (double)podzN));
-			int num2 = ey(FunZiarna(ziaY, Yp + (Yk - Yp) * (double)i / (double)podzN));
+			int num = ex(Podzial(ziaX, Xp, Xk, i));
+			int num2 = ey(Podzial(ziaY, Yp, Yk, i));
 			grafika.DrawLine(penSiatka, num, 0, num, Height);
 			grafika.DrawLine(penSiatka, 0, num2, Width, num2);
 		}
@@ -31,8 +40,8 @@ public partial class TOkno
 		grafika.DrawLine(penOsie, 0, num2, Width, num2);
 		for (int i = 1; i < podzN; i++)
 		{
-			double num3 = FunZiarna(ziaX, Xp + (Xk - Xp) * (double)i / (double)podzN);
-			double num4 = FunZiarna(ziaY, Yp + (Yk - Yp) * (double)i / (double)podzN);
+			double num3 = Podzial(ziaX, Xp, Xk, i);
+			double num4 = Podzial(ziaY, Yp, Yk, i);
 			grafika.DrawString(num3.ToString("G3"), fontOsie, brushFont, ex(num3), num2);
 			grafika.DrawString(num4.ToString("G3"), fontOsie, brushFont, num, ey(num4));
 		}
