@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 
 public partial class TOkno : IDisposable
 {
@@ -83,6 +84,18 @@ public partial class TOkno : IDisposable
 		if (brushPunky != null)
 		{
 			brushPunky.Dispose();
+		}
+		if (pen != null)
+		{
+			pen.Dispose();
+		}
+		if (penSiatka != null)
+		{
+			penSiatka.Dispose();
+		}
+		if (grafBMP != null)
+		{
+			grafBMP.Dispose();
 		}
 		if (bitmapa != null)
 		{
@@ -275,8 +288,13 @@ public partial class TOkno : IDisposable
 		bool flag = false;
 		int width = Width;
 		int height = Height;
-		Width = uchwyt.ClipRectangle.Width;
-		Height = uchwyt.ClipRectangle.Height;
+		// A partial repaint clips the Graphics to the invalidated part, so the drawing size is read
+		// with the clip lifted, and the clip is then put back.
+		GraphicsState graphicsState = uchwyt.Graphics.Save();
+		uchwyt.Graphics.ResetClip();
+		Width = (int)uchwyt.Graphics.VisibleClipBounds.Width;
+		Height = (int)uchwyt.Graphics.VisibleClipBounds.Height;
+		uchwyt.Graphics.Restore(graphicsState);
 		bool flag2 = Width != width || Height != height;
 		grafPBox = uchwyt.Graphics;
 		// poprzedniaKlotka keeps this window's previous klotka. Switching klotka on

@@ -632,6 +632,7 @@ namespace RenviNia
 			Form f2 = null;   // Form luźny ale Modal
 			f2 = new Form2();
 			f2.ShowDialog();
+			f2.Dispose();
 		}
 
 		// ========================================================

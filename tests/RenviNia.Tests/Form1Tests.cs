@@ -37,12 +37,17 @@ namespace RenviNia.Tests
 				Wywolaj(f, "timer1_Tick", f, EventArgs.Empty);
 		}
 
-		static void Maluj(Form1 f, string okno = "pictureBox1")
+		// A partial repaint passes only the invalidated part, and its Graphics is clipped to it.
+		static void Maluj(Form1 f, string okno = "pictureBox1", Rectangle? czesc = null)
 		{
 			PictureBox p = Pole<PictureBox>(f, okno);
+			Rectangle obszar = czesc ?? new Rectangle(0, 0, p.Width, p.Height);
 			using(Bitmap b = new Bitmap(p.Width, p.Height))
 			using(Graphics g = Graphics.FromImage(b))
-				Wywolaj(f, okno + "_Paint", p, new PaintEventArgs(g, new Rectangle(0, 0, p.Width, p.Height)));
+			{
+				g.SetClip(obszar);
+				Wywolaj(f, okno + "_Paint", p, new PaintEventArgs(g, obszar));
+			}
 		}
 
 		static void Przewin(Form1 f, string suwak, int wartosc)
@@ -255,6 +260,8 @@ namespace RenviNia.Tests
 				Assert.True(n > 0);
 				Maluj(f, "pictureBox2");
 				Maluj(f);
+				Assert.Equal(n, Zamalowane(Okno));
+				Maluj(f, "pictureBox1", new Rectangle(10, 10, 50, 40));
 				Assert.Equal(n, Zamalowane(Okno));
 				Wywolaj(f, "button3_Click", f, EventArgs.Empty);
 				Assert.Equal(0, Zamalowane(Okno));
