@@ -292,8 +292,9 @@ public partial class TOkno : IDisposable
 		// with the clip lifted, and the clip is then put back.
 		GraphicsState graphicsState = uchwyt.Graphics.Save();
 		uchwyt.Graphics.ResetClip();
-		Width = (int)uchwyt.Graphics.VisibleClipBounds.Width;
-		Height = (int)uchwyt.Graphics.VisibleClipBounds.Height;
+		RectangleF rectangleF = uchwyt.Graphics.VisibleClipBounds;
+		Width = (int)rectangleF.Width;
+		Height = (int)rectangleF.Height;
 		uchwyt.Graphics.Restore(graphicsState);
 		bool flag2 = Width != width || Height != height;
 		grafPBox = uchwyt.Graphics;
