@@ -67,7 +67,7 @@ public partial class TOkno : IDisposable
 
 	private static int poprzedniY;
 
-	private void mr()
+	private void ZwolnijZasoby()
 	{
 		if (penOsie != null)
 		{
@@ -1141,15 +1141,15 @@ public partial class TOkno : IDisposable
 	//     Czyszczenie pamięci.
 	//
 	// Parameters:
-	//   a:
+	//   disposing:
 	//     Jest True przy jawnym zwalnianiu zasobów.
-	protected virtual void Dispose(bool a)
+	protected virtual void Dispose(bool disposing)
 	{
 		// Managed resources are released only on explicit Dispose. A finalizer call with false
 		// does nothing.
-		if (a)
+		if (disposing)
 		{
-			mr();
+			ZwolnijZasoby();
 		}
 	}
 
@@ -1158,7 +1158,7 @@ public partial class TOkno : IDisposable
 	//     Czyszczenie pamięci.
 	public void Dispose()
 	{
-		Dispose(a: true);
+		Dispose(disposing: true);
 		GC.SuppressFinalize(this);
 	}
 }

@@ -88,7 +88,7 @@ namespace RenviNia
 		// ------------------
 		private unsafe void Form1_Load(System.Object sender, System.EventArgs e)
 		{
-			Module1.srand((uint)Module1.ma(0)); // generator losowy zainicjowany
+			Module1.srand((uint)Module1.time(0)); // generator losowy zainicjowany
 
 			WK2 Zerowy = new WK2(0.0, 0.0);
 			Fg = Zerowy;
@@ -150,11 +150,11 @@ namespace RenviNia
 			for(i = 0; i < V.Length; i++)
 			{
 				Temp = Suma;
-				Suma = Module1.lx(ref Temp, ref V[i]);
+				Suma = Module1.dodaj(ref Temp, ref V[i]);
 			}
 			Pp = new WK2(0.0, 0.0);
 			if(V.Length > 0)
-				Pp = Module1.lz(1.0 / V.Length, ref Suma);
+				Pp = Module1.pomnoz(1.0 / V.Length, ref Suma);
 			return Pp;
 		}
 
@@ -165,10 +165,10 @@ namespace RenviNia
 			WK2 skalow, Temp;
 			WK2 SredniaAktualna = SredniaPredkosc();
 			Temp = Vsr;
-			skalow = Module1.ly(ref Temp, ref SredniaAktualna);
+			skalow = Module1.odejmij(ref Temp, ref SredniaAktualna);
 			for(i = 0; i < V.Length; i++)
 			{
-				WK2 tmp; tmp = Module1.lx(ref V[i], ref skalow); V[i] = tmp;
+				WK2 tmp; tmp = Module1.dodaj(ref V[i], ref skalow); V[i] = tmp;
 			}
 		}
 		
@@ -184,9 +184,9 @@ namespace RenviNia
 			DodZLew = 0;
 			// The lists are first sized for the worst case, one entry per particle, and then cut
 			// to the counts actually found.
-			Module1.mj(ref NrZLewej, R.Length);// Dostosuj tablice do aktualnej liczby cząstek!
+			Array.Resize(ref NrZLewej, R.Length);// Dostosuj tablice do aktualnej liczby cząstek!
 			DodZPraw = 0;
-			Module1.mj(ref NrZPrawej, R.Length);// Dostosuj tablice do aktualnej liczby cząstek!
+			Array.Resize(ref NrZPrawej, R.Length);// Dostosuj tablice do aktualnej liczby cząstek!
 
 			for(i = 0; i < V.Length; i++)
 			{
@@ -202,8 +202,8 @@ namespace RenviNia
 				}
 			}
 
-			Module1.mj(ref NrZLewej, DodZLew);
-			Module1.mj(ref NrZPrawej, DodZPraw);
+			Array.Resize(ref NrZLewej, DodZLew);
+			Array.Resize(ref NrZPrawej, DodZPraw);
 		}
 
 		private void OdbijajOdScian() // z zachowaniem energii
@@ -273,32 +273,32 @@ namespace RenviNia
 		private void OdbijanieIndywidualne(WK2 Ri, WK2 Rj, ref WK2 Vi, ref WK2 Vj)
 		{
 			double modul;
-			WK2 x = Module1.ly(ref Rj, ref Ri);
+			WK2 x = Module1.odejmij(ref Rj, ref Ri);
 			modul = Module1.modul(ref x);
 			// Contact means the centres are closer than one diameter, 2*rf.
 			if(modul < 2 * rf)
 			{
 				WK2 vv1m, vv2m, vvrm, vv12, vv21;
 				WK2 tmp1, tmp2, tmpU, Temp; // zmienne tymczasowe w operacjach
-				tmpU = Module1.lz(1.0 / modul, ref x);
-				tmp1 = Module1.lz(Module1.MSk(ref Vi, ref tmpU), ref tmpU);
-				tmp2 = Module1.lz(Module1.MSk(ref Vj, ref tmpU), ref tmpU);
+				tmpU = Module1.pomnoz(1.0 / modul, ref x);
+				tmp1 = Module1.pomnoz(Module1.MSk(ref Vi, ref tmpU), ref tmpU);
+				tmp2 = Module1.pomnoz(Module1.MSk(ref Vj, ref tmpU), ref tmpU);
 				vv1m = tmp1;
 				vv2m = tmp2;
-				vvrm = Module1.ly(ref vv1m, ref vv2m);
+				vvrm = Module1.odejmij(ref vv1m, ref vv2m);
 
 				// Velocities are exchanged only while the two particles are still approaching.
 				// Overlapping particles that are already separating are left alone, so a pair is
 				// not swapped back and forth on later steps.
 				if(Module1.MSk(ref vvrm, ref tmpU) > 0) // jezeli szybkości zbliżają się do siebie
 				{
-					Temp = Module1.ly(ref Vi, ref vv1m);
-					tmp1 = Module1.lx(ref Temp, ref vv2m);
+					Temp = Module1.odejmij(ref Vi, ref vv1m);
+					tmp1 = Module1.dodaj(ref Temp, ref vv2m);
 					vv12 = tmp1;
 					Vi = vv12; // nowe szybkości
 
-					Temp = Module1.ly(ref Vj, ref vv2m);
-					tmp1 = Module1.lx(ref Temp, ref vv1m);
+					Temp = Module1.odejmij(ref Vj, ref vv2m);
+					tmp1 = Module1.dodaj(ref Temp, ref vv1m);
 					vv21 = tmp1;
 					Vj = vv21;
 				}
@@ -326,7 +326,7 @@ namespace RenviNia
 				g = NrZLewej[lewa];
 				nowe = new WK2(2 * Lpol, 0.0); // lewa
 				Temp = R[g];
-				Rjm = Module1.lx(ref Temp, ref nowe);
+				Rjm = Module1.dodaj(ref Temp, ref nowe);
 				OdbijanieIndywidualne(R[S], Rjm, ref V[S], ref V[g]);
 			}					
 			for(j = 0; j < V.Length; j++)
@@ -335,7 +335,7 @@ namespace RenviNia
 				g = NrZPrawej[prawa];
 				nowe = new WK2(2 * Lpol, 0.0); // prawa
 				Temp = R[g];
-				Rjm = Module1.ly(ref Temp, ref nowe);
+				Rjm = Module1.odejmij(ref Temp, ref nowe);
 				OdbijanieIndywidualne(R[j], Rjm, ref V[j], ref V[g]);
 			}
 		}
@@ -367,7 +367,7 @@ namespace RenviNia
 			{
 				for(p = k + 1; p < Ak.Length; p++)
 				{
-					rrr = Module1.ly(ref R[k], ref R[p]);
+					rrr = Module1.odejmij(ref R[k], ref R[p]);
 					dd = Module1.sumakw(ref rrr);
 					// The cutoff is compared with squared distance to avoid a square root. Pairs
 					// farther apart than 2.5*rf, for example 5 when rf = 2, add nothing.
@@ -380,7 +380,7 @@ namespace RenviNia
 					// The factor is 48*rf^12/r^14 - 24*rf^6/r^8, applied to the displacement
 					// vector. The pair forces are equal and opposite, so each pair is visited
 					// once, with p > k.
-					tmp = Module1.lz(48 * r0 * r0 * uddp4 * uddp4 * tddp3 - 24 * r0 * uddp4 * tddp3, ref rrr);
+					tmp = Module1.pomnoz(48 * r0 * r0 * uddp4 * uddp4 * tddp3 - 24 * r0 * uddp4 * tddp3, ref rrr);
 					Ak[k].op_AdditionAssignment(ref tmp);
 					WK2 tmpN = tmp.op_UnaryNegation();
 					Ak[p].op_AdditionAssignment(ref tmpN);
@@ -400,12 +400,12 @@ namespace RenviNia
 				ObliczPrzyspKonc_Lennarda_Jonesa();
 			for(i = 0; i < R.Length; i++)
 			{
-				tmp = Module1.lz(ref V[i], dt);
+				tmp = Module1.pomnoz(ref V[i], dt);
 				R[i].op_AdditionAssignment(ref tmp);
 			}
 			for(i = 0; i < R.Length; i++)
 			{
-				tmp = Module1.lz(ref Ak[i], dt);
+				tmp = Module1.pomnoz(ref Ak[i], dt);
 				V[i].op_AdditionAssignment(ref tmp);
 			}
 			t = t + dt;
@@ -421,12 +421,12 @@ namespace RenviNia
 			for(i = 0; i < V.Length; i++)
 			{
 				// r = r + v*dt + a*dt*dt/2
-				WK2 t4 = Module1.lz(0.5, ref Ap[i]);
-				WK2 t3a = Module1.lz(ref t4, dt);
-				WK2 t3 = Module1.lz(ref t3a, dt);
-				WK2 t2 = Module1.lz(ref V[i], dt);
-				WK2 t1 = Module1.lx(ref R[i], ref t2);
-				WK2 t0 = Module1.lx(ref t1, ref t3);
+				WK2 t4 = Module1.pomnoz(0.5, ref Ap[i]);
+				WK2 t3a = Module1.pomnoz(ref t4, dt);
+				WK2 t3 = Module1.pomnoz(ref t3a, dt);
+				WK2 t2 = Module1.pomnoz(ref V[i], dt);
+				WK2 t1 = Module1.dodaj(ref R[i], ref t2);
+				WK2 t0 = Module1.dodaj(ref t1, ref t3);
 				R[i] = t0;
 			}
 			// -- Obliczenie przyśpieszeń końcowych -------------------------
@@ -437,11 +437,11 @@ namespace RenviNia
 // -- Krok z równaniem V = V + (a+A)*dt/2 ------------------
 			for(i = 0; i < V.Length; i++)
 			{ // Vx + Vy:
-				WK2 t5 = Module1.lx(ref Ap[i], ref Ak[i]);
-				WK2 t4 = Module1.lz(0.5, ref t5);
-				WK2 t3 = Module1.lz(ref t4, dt);
+				WK2 t5 = Module1.dodaj(ref Ap[i], ref Ak[i]);
+				WK2 t4 = Module1.pomnoz(0.5, ref t5);
+				WK2 t3 = Module1.pomnoz(ref t4, dt);
 				WK2 t2 = V[i];
-				WK2 t1 = Module1.lx(ref t2, ref t3);
+				WK2 t1 = Module1.dodaj(ref t2, ref t3);
 				V[i] = t1;
 			}
 			t = t + dt;
@@ -455,11 +455,11 @@ namespace RenviNia
 			double rx, ry;
 			int StaryRozmiar = this.R.Length;
 
-			Module1.mk(ref R, nowy);
-			Module1.ml(ref Bmove, nowy);
-			Module1.mk(ref V, nowy);
-			Module1.mk(ref Ap, nowy);
-			Module1.mk(ref Ak, nowy);
+			Array.Resize(ref R, nowy);
+			Array.Resize(ref Bmove, nowy);
+			Array.Resize(ref V, nowy);
+			Array.Resize(ref Ap, nowy);
+			Array.Resize(ref Ak, nowy);
 
 			for(i = StaryRozmiar; i < nowy; i++)
 			{
@@ -492,7 +492,7 @@ namespace RenviNia
 			OknoW.Siatka();
 			OknoW.Osie();
 			OknoW.SlupkiFun(Diag, Color.Green);
-			OknoW.Funkcja((delegate*<double, double>)(&Module1.mc), 0.0, 20.0, Color.Black);
+			OknoW.Funkcja((delegate*<double, double>)(&Module1.rozkladMaxwella), 0.0, 20.0, Color.Black);
 		}
 
 		private void pictureBox1_Paint(System.Object sender, System.Windows.Forms.PaintEventArgs e)
@@ -560,7 +560,7 @@ namespace RenviNia
 				{
 					t1 = new WK2(2 * Lpol, 0.0); // lewa
 					t0 = R[NrZLewej[i]];
-					t2 = Module1.lx(ref t0, ref t1);
+					t2 = Module1.dodaj(ref t0, ref t1);
 					NPP[i] = t2;
 				}
 				NPZ = new WK2[NrZPrawej.Length];
@@ -569,7 +569,7 @@ namespace RenviNia
 				{
 					t1 = new WK2(2 * Lpol, 0.0); // prawa
 					t0 = R[NrZPrawej[i]];
-					t2 = Module1.ly(ref t0, ref t1);
+					t2 = Module1.odejmij(ref t0, ref t1);
 					NPZ[i] = t2;
 				}
 				Okno.pen.DashStyle = DashStyle.DashDotDot;
@@ -698,14 +698,14 @@ namespace RenviNia
 				// Each tick multiplies speeds by 0.95, so kinetic energy falls by a factor of
 				// 0.9025.
 				for(k = 0; k < V.Length; k++)
-					V[k] = Module1.lz(0.95, ref V[k]);
+					V[k] = Module1.pomnoz(0.95, ref V[k]);
 			}
 			if(chBoxGrzanie.Checked == true) // Obsluga podgrzewania
 			{
 				// Each tick multiplies speeds by 1.05, so kinetic energy grows by a factor of
 				// 1.1025. If both boxes are checked the two effects nearly cancel.
 				for(j = 0; j < V.Length; j++)
-					V[j] = Module1.lz(1.05, ref V[j]);
+					V[j] = Module1.pomnoz(1.05, ref V[j]);
 			}
 			this.pictureBox1.Invalidate();
 			// --- Usuwanie wypadkowego pędu w kierunku X
@@ -816,8 +816,8 @@ namespace RenviNia
 		private void ScrollBar1_Scroll(System.Object sender, System.Windows.Forms.ScrollEventArgs e)
 		{
 			// The slider range 1..6000 gives a curve temperature from 0.001 to 6.
-			Module1.fz = 0.001 * ScrollBar1.Value;
-			double a = Module1.fz;
+			Module1.Trm = 0.001 * ScrollBar1.Value;
+			double a = Module1.Trm;
 			LabelTv.Text = "Trm= " + a.ToString();
 			this.pictureBox2.Invalidate();
 		}

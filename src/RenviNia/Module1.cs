@@ -2,13 +2,13 @@ using System;
 
 namespace RenviNia
 {
-	// Funkcje pomocnicze: losowanie, działania na wektorach WK2, zmiana rozmiaru tablic
-	// i rozkład Maxwella rysowany nad histogramem.
+	// Funkcje pomocnicze: losowanie, działania na wektorach WK2 i rozkład Maxwella rysowany
+	// nad histogramem.
 	public static class Module1
 	{
 		private static Random los = new Random();
 
-		public static double fz = 0.05;  // <- temperatura krzywej, suwak Trm
+		public static double Trm = 0.05;  // <- temperatura krzywej, suwak Trm
 
 		public static void srand(uint ziarno)
 		{
@@ -21,29 +21,29 @@ namespace RenviNia
 		}
 
 		// Bieżący czas w sekundach
-		public static long ma(int t)
+		public static long time(int t)
 		{
 			return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		}
 
-		public static WK2 lx(ref WK2 a, ref WK2 b)
+		public static WK2 dodaj(ref WK2 a, ref WK2 b)
 		{
 			return new WK2(a.x + b.x, a.y + b.y);
 		}
 
-		public static WK2 ly(ref WK2 a, ref WK2 b)
+		public static WK2 odejmij(ref WK2 a, ref WK2 b)
 		{
 			return new WK2(a.x - b.x, a.y - b.y);
 		}
 
-		public static WK2 lz(double s, ref WK2 a)
+		public static WK2 pomnoz(double s, ref WK2 a)
 		{
 			return new WK2(s * a.x, s * a.y);
 		}
 
-		public static WK2 lz(ref WK2 a, double s)
+		public static WK2 pomnoz(ref WK2 a, double s)
 		{
-			return lz(s, ref a);
+			return pomnoz(s, ref a);
 		}
 
 		public static double MSk(ref WK2 a, ref WK2 b)
@@ -61,25 +61,10 @@ namespace RenviNia
 			return Math.Sqrt(sumakw(ref a));
 		}
 
-		public static void mj(ref int[] a, int n)
+		// Gęstość rozkładu Maxwella prędkości w 2-D w temperaturze Trm
+		public static double rozkladMaxwella(double v)
 		{
-			Array.Resize(ref a, n);
-		}
-
-		public static void mk(ref WK2[] a, int n)
-		{
-			Array.Resize(ref a, n);
-		}
-
-		public static void ml(ref bool[] a, int n)
-		{
-			Array.Resize(ref a, n);
-		}
-
-		// Gęstość rozkładu Maxwella prędkości w 2-D w temperaturze fz
-		public static double mc(double v)
-		{
-			return v / fz * Math.Exp(-v * v / (2 * fz));
+			return v / Trm * Math.Exp(-v * v / (2 * Trm));
 		}
 	}
 }

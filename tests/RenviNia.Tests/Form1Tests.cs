@@ -286,7 +286,7 @@ namespace RenviNia.Tests
 			{
 				Przewin(f, "ScrollBar1", 1000);
 				Assert.Equal("Trm= 1", Pole<Label>(f, "LabelTv").Text);
-				Assert.Equal(Math.Exp(-0.5), Module1.mc(1.0), 12);
+				Assert.Equal(Math.Exp(-0.5), Module1.rozkladMaxwella(1.0), 12);
 				Przewin(f, "ScrollBar1", 50);
 			}
 		}
