@@ -105,7 +105,7 @@ public partial class TOkno : IDisposable
 
 	public double JednostkaX()
 	{
-		double result = (double)Width / (Xk - Xp);
+		double result = Width / (Xk - Xp);
 		return result;
 	}
 
@@ -117,14 +117,14 @@ public partial class TOkno : IDisposable
 	//     Jednostka.
 	public double JednostkaY()
 	{
-		double result = (double)Height / (Yk - Yp);
+		double result = Height / (Yk - Yp);
 		return result;
 	}
 
 	public void UstawPromienX(double r)
 	{
 		// Converts a real length to a pixel radius using the horizontal scale.
-		promien = (int)(r * (double)Width / (Xk - Xp));
+		promien = (int)(r * Width / (Xk - Xp));
 	}
 
 	//
@@ -140,7 +140,7 @@ public partial class TOkno : IDisposable
 	public int ex(double x)
 	{
 		// Maps Xp to pixel 0 and Xk to Width. With Xp=-2, Xk=2 and Width=400, x=1 gives 300.
-		int result = ZakresInt((x - Xp) / (Xk - Xp) * (double)Width);
+		int result = ZakresInt((x - Xp) / (Xk - Xp) * Width);
 		return result;
 	}
 
@@ -158,7 +158,7 @@ public partial class TOkno : IDisposable
 	{
 		// The y axis is flipped because screen rows grow downward: Yk maps to row 0 and Yp to
 		// Height. With Yp=-2, Yk=2 and Height=400, y=1 gives 100.
-		int result = ZakresInt((Yk - y) / (Yk - Yp) * (double)Height);
+		int result = ZakresInt((Yk - y) / (Yk - Yp) * Height);
 		return result;
 	}
 
@@ -174,7 +174,7 @@ public partial class TOkno : IDisposable
 	//     Współrzędna x rzeczywista.
 	public double rx(int x)
 	{
-		double result = Xp + (Xk - Xp) * (double)x / (double)Width;
+		double result = Xp + (Xk - Xp) * x / Width;
 		return result;
 	}
 
@@ -190,7 +190,7 @@ public partial class TOkno : IDisposable
 	//     Współrzędna y rzeczywista.
 	public double ry(int y)
 	{
-		double result = Yk - (Yk - Yp) * (double)y / (double)Height;
+		double result = Yk - (Yk - Yp) * y / Height;
 		return result;
 	}
 
@@ -232,8 +232,7 @@ public partial class TOkno : IDisposable
 		// Clamps to ±200,000,000 so a point far outside the view still gives a finite pixel value.
 		// Without it, the double-to-int cast could go out of range for huge coordinates.
 		int num = 200000000;
-		int num2 = ((!(w > (double)num)) ? ((!(w < (double)(-num))) ? ((int)w) : (-num)) : num);
-		int result = num2;
+		int result = (w > num) ? num : ((w < -num) ? (-num) : ((int)w));
 		return result;
 	}
 
@@ -399,8 +398,8 @@ public partial class TOkno : IDisposable
 			double num = 0.5 * (Xk + Xp);
 			double num2 = 0.5 * (Yk + Yp);
 			double num3 = (Xk - Xp) * (Yk - Yp);
-			double num4 = 0.5 * Math.Sqrt(num3 * (double)Width / (double)Height);
-			double num5 = 0.5 * Math.Sqrt(num3 * (double)Height / (double)Width);
+			double num4 = 0.5 * Math.Sqrt(num3 * Width / Height);
+			double num5 = 0.5 * Math.Sqrt(num3 * Height / Width);
 			Xp = num - num4;
 			Yp = num2 - num5;
 			Xk = num + num4;
@@ -587,16 +586,15 @@ public partial class TOkno : IDisposable
 	public unsafe WK2 Przelicznik(int xe, int ye, double* xr, double* yr)
 	{
 		WK2 wK = new WK2(rx(xe), ry(ye));
-		WK2 wK2 = wK;
 		if (xr != null)
 		{
-			*xr = wK2.x;
+			*xr = wK.x;
 		}
 		if (yr != null)
 		{
-			*yr = wK2.y;
+			*yr = wK.y;
 		}
-		return wK2;
+		return wK;
 	}
 
 	//
@@ -735,16 +733,7 @@ public partial class TOkno : IDisposable
 		{
 			*Nr = num;
 		}
-		int num5;
-		if (num != -1)
-		{
-			num5 = 1;
-		}
-		else
-		{
-			num5 = 0;
-		}
-		bool result = num5 != 0;
+		bool result = num != -1;
 		return result;
 	}
 
@@ -753,16 +742,7 @@ public partial class TOkno : IDisposable
 		bool result;
 		if (e.Button == MouseButtons.Left && Control.ModifierKeys == Keys.Shift)
 		{
-			int num;
-			if (ZmienPunkt(e.X, e.Y, 1, P) != -1)
-			{
-				num = 1;
-			}
-			else
-			{
-				num = 0;
-			}
-			result = num != 0;
+			result = ZmienPunkt(e.X, e.Y, 1, P) != -1;
 		}
 		else
 		{
@@ -776,16 +756,7 @@ public partial class TOkno : IDisposable
 		bool result;
 		if (e.Button == MouseButtons.Left && Control.ModifierKeys == Keys.Alt)
 		{
-			int num;
-			if (WstawPunkt(e.X, e.Y, ref P) >= 0)
-			{
-				num = 1;
-			}
-			else
-			{
-				num = 0;
-			}
-			result = num != 0;
+			result = WstawPunkt(e.X, e.Y, ref P) >= 0;
 		}
 		else
 		{
@@ -796,8 +767,7 @@ public partial class TOkno : IDisposable
 
 	public int WstawPunkt(int xe, int ye, ref WK2[] P)
 	{
-		WK2 wK = new WK2(rx(xe), ry(ye));
-		WstawElement(ref P, wK);
+		WstawElement(ref P, new WK2(rx(xe), ry(ye)));
 		// New points are always appended, so the new index is the last one.
 		int result = P.Length - 1;
 		return result;
@@ -808,16 +778,7 @@ public partial class TOkno : IDisposable
 		bool result;
 		if (e.Button == MouseButtons.Right && Control.ModifierKeys == Keys.Alt)
 		{
-			int num;
-			if (UsunPunkt(e.X, e.Y, ref P) >= 0)
-			{
-				num = 1;
-			}
-			else
-			{
-				num = 0;
-			}
-			result = num != 0;
+			result = UsunPunkt(e.X, e.Y, ref P) >= 0;
 		}
 		else
 		{
@@ -859,16 +820,7 @@ public partial class TOkno : IDisposable
 		bool result;
 		if (e.Button == MouseButtons.Left && Control.ModifierKeys == Keys.Shift)
 		{
-			int num;
-			if (ZmienPunkt(e.X, e.Y, 0, P) != -1)
-			{
-				num = 1;
-			}
-			else
-			{
-				num = 0;
-			}
-			result = num != 0;
+			result = ZmienPunkt(e.X, e.Y, 0, P) != -1;
 		}
 		else
 		{
@@ -935,14 +887,14 @@ public partial class TOkno : IDisposable
 		{
 			// The bars share the range 0..Zakres evenly. With Zakres=10 and 5 values, each bar is
 			// 2 units wide.
-			double num = Zakres / (double)P.Length;
+			double num = Zakres / P.Length;
 			int num2 = 0;
 			int num3 = ex(0.0);
 			int num4 = ey(0.0);
 			for (; num2 < P.Length; num2++)
 			{
 				int num5 = num3;
-				num3 = ex((double)num2 * num + num);
+				num3 = ex(num2 * num + num);
 				int num6 = ey(P[num2]);
 				// Each bar is an open outline: left side, top, right side, with no bottom line.
 				grafika.DrawLine(pen, num5, num4, num5, num6);
@@ -963,13 +915,13 @@ public partial class TOkno : IDisposable
 	{
 		if (P.Length > 0)
 		{
-			double num = Zakres / (double)P.Length;
+			double num = Zakres / P.Length;
 			int num2 = ey(0.0);
 			for (int i = 0; i < P.Length; i++)
 			{
 				// Impulses stand at the left edge of each slot, i·Zakres/n, so the last one is
 				// short of Zakres.
-				int num3 = ex((double)i * num);
+				int num3 = ex(i * num);
 				int num4 = ey(P[i]);
 				grafika.DrawLine(pen, num3, num2, num3, num4);
 			}
@@ -987,7 +939,7 @@ public partial class TOkno : IDisposable
 	{
 		if (P.Length > 0)
 		{
-			double num = Zakres / (double)P.Length;
+			double num = Zakres / P.Length;
 			int num2 = 0;
 			int num3 = ex(0.0);
 			// Draws a step graph. Each vertical segment joins the previous level to the new one,
@@ -996,7 +948,7 @@ public partial class TOkno : IDisposable
 			for (; num2 < P.Length; num2++)
 			{
 				int num5 = num3;
-				num3 = ex((double)num2 * num + num);
+				num3 = ex(num2 * num + num);
 				int num6 = ey(P[num2]);
 				grafika.DrawLine(pen, num5, num4, num5, num6);
 				grafika.DrawLine(pen, num5, num6, num3, num6);
@@ -1018,7 +970,7 @@ public partial class TOkno : IDisposable
 		{
 			// n values give n-1 intervals, so the last point lands exactly on Zakres. At least two
 			// values are needed.
-			double num = Zakres / (double)(P.Length - 1);
+			double num = Zakres / (P.Length - 1);
 			int num2 = 1;
 			int num3 = ex(0.0);
 			int num4 = ey(P[0]);
@@ -1026,7 +978,7 @@ public partial class TOkno : IDisposable
 			{
 				int num5 = num3;
 				int num6 = num4;
-				num3 = ex((double)num2 * num);
+				num3 = ex(num2 * num);
 				num4 = ey(P[num2]);
 				grafika.DrawLine(pen, num5, num6, num3, num4);
 			}

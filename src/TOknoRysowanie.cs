@@ -11,7 +11,7 @@ public partial class TOkno
 	//     Położenie i-tego z podzN równych podziałów zakresu p..k, zaokrąglone do ziarna.
 	private double Podzial(double zia, double p, double k, int i)
 	{
-		double result = FunZiarna(zia, p + (k - p) * (double)i / (double)podzN);
+		double result = FunZiarna(zia, p + (k - p) * i / podzN);
 		return result;
 	}
 

@@ -34,7 +34,7 @@ public struct WK2
 	//     Wektor (-x, -y).
 	public WK2 op_UnaryNegation()
 	{
-		WK2 result = new WK2(0.0 - x, 0.0 - y);
+		WK2 result = new WK2(-x, -y);
 		return result;
 	}
 }
