@@ -90,8 +90,7 @@ namespace RenviNia
 		{
 			Module1.srand((uint)Module1.time(0)); // generator losowy zainicjowany
 
-			WK2 Zerowy = new WK2(0.0, 0.0);
-			Fg = Zerowy;
+			Fg = new WK2(0.0, 0.0);
 			rf = 2;  // przykladowa wartość promienia cząstek
 			t = 0; // początkowy czas t = 0
 			dt = 0.0005;
@@ -146,11 +145,9 @@ namespace RenviNia
 			int i;
 			WK2 Suma = new WK2(0.0, 0.0);
 			WK2 Pp;
-			WK2 Temp;
 			for(i = 0; i < V.Length; i++)
 			{
-				Temp = Suma;
-				Suma = Module1.dodaj(ref Temp, ref V[i]);
+				Suma = Module1.dodaj(ref Suma, ref V[i]);
 			}
 			Pp = new WK2(0.0, 0.0);
 			if(V.Length > 0)
@@ -162,13 +159,12 @@ namespace RenviNia
 		private void UstawSredniaPredkoscKulki(WK2 Vsr)
 		{
 			int i;
-			WK2 skalow, Temp;
+			WK2 skalow;
 			WK2 SredniaAktualna = SredniaPredkosc();
-			Temp = Vsr;
-			skalow = Module1.odejmij(ref Temp, ref SredniaAktualna);
+			skalow = Module1.odejmij(ref Vsr, ref SredniaAktualna);
 			for(i = 0; i < V.Length; i++)
 			{
-				WK2 tmp; tmp = Module1.dodaj(ref V[i], ref skalow); V[i] = tmp;
+				V[i] = Module1.dodaj(ref V[i], ref skalow);
 			}
 		}
 		
@@ -278,13 +274,11 @@ namespace RenviNia
 			// Contact means the centres are closer than one diameter, 2*rf.
 			if(modul < 2 * rf)
 			{
-				WK2 vv1m, vv2m, vvrm, vv12, vv21;
-				WK2 tmp1, tmp2, tmpU, Temp; // zmienne tymczasowe w operacjach
+				WK2 vv1m, vv2m, vvrm;
+				WK2 tmpU, Temp; // zmienne tymczasowe w operacjach
 				tmpU = Module1.pomnoz(1.0 / modul, ref x);
-				tmp1 = Module1.pomnoz(Module1.MSk(ref Vi, ref tmpU), ref tmpU);
-				tmp2 = Module1.pomnoz(Module1.MSk(ref Vj, ref tmpU), ref tmpU);
-				vv1m = tmp1;
-				vv2m = tmp2;
+				vv1m = Module1.pomnoz(Module1.MSk(ref Vi, ref tmpU), ref tmpU);
+				vv2m = Module1.pomnoz(Module1.MSk(ref Vj, ref tmpU), ref tmpU);
 				vvrm = Module1.odejmij(ref vv1m, ref vv2m);
 
 				// Velocities are exchanged only while the two particles are still approaching.
@@ -293,14 +287,10 @@ namespace RenviNia
 				if(Module1.MSk(ref vvrm, ref tmpU) > 0) // jezeli szybkości zbliżają się do siebie
 				{
 					Temp = Module1.odejmij(ref Vi, ref vv1m);
-					tmp1 = Module1.dodaj(ref Temp, ref vv2m);
-					vv12 = tmp1;
-					Vi = vv12; // nowe szybkości
+					Vi = Module1.dodaj(ref Temp, ref vv2m); // nowe szybkości
 
 					Temp = Module1.odejmij(ref Vj, ref vv2m);
-					tmp1 = Module1.dodaj(ref Temp, ref vv1m);
-					vv21 = tmp1;
-					Vj = vv21;
+					Vj = Module1.dodaj(ref Temp, ref vv1m);
 				}
 			}
 		}
@@ -312,7 +302,7 @@ namespace RenviNia
 		{
 			int i, j, g;// <- numery czastek
 			int sOdg, lewa, prawa, S;
-			WK2 Rjm, Temp; // współrz zderzającej się cząstki
+			WK2 Rjm; // współrz zderzającej się cząstki
 			WK2 nowe;
 
 			// Uporządkowane badanie wszystkich możliwych odbić:
@@ -325,8 +315,7 @@ namespace RenviNia
 			{
 				g = NrZLewej[lewa];
 				nowe = new WK2(2 * Lpol, 0.0); // lewa
-				Temp = R[g];
-				Rjm = Module1.dodaj(ref Temp, ref nowe);
+				Rjm = Module1.dodaj(ref R[g], ref nowe);
 				OdbijanieIndywidualne(R[S], Rjm, ref V[S], ref V[g]);
 			}					
 			for(j = 0; j < V.Length; j++)
@@ -334,8 +323,7 @@ namespace RenviNia
 			{
 				g = NrZPrawej[prawa];
 				nowe = new WK2(2 * Lpol, 0.0); // prawa
-				Temp = R[g];
-				Rjm = Module1.odejmij(ref Temp, ref nowe);
+				Rjm = Module1.odejmij(ref R[g], ref nowe);
 				OdbijanieIndywidualne(R[j], Rjm, ref V[j], ref V[g]);
 			}
 		}
@@ -426,8 +414,7 @@ namespace RenviNia
 				WK2 t3 = Module1.pomnoz(ref t3a, dt);
 				WK2 t2 = Module1.pomnoz(ref V[i], dt);
 				WK2 t1 = Module1.dodaj(ref R[i], ref t2);
-				WK2 t0 = Module1.dodaj(ref t1, ref t3);
-				R[i] = t0;
+				R[i] = Module1.dodaj(ref t1, ref t3);
 			}
 			// -- Obliczenie przyśpieszeń końcowych -------------------------
 			if(twardeKule == true)
@@ -440,9 +427,7 @@ namespace RenviNia
 				WK2 t5 = Module1.dodaj(ref Ap[i], ref Ak[i]);
 				WK2 t4 = Module1.pomnoz(0.5, ref t5);
 				WK2 t3 = Module1.pomnoz(ref t4, dt);
-				WK2 t2 = V[i];
-				WK2 t1 = Module1.dodaj(ref t2, ref t3);
-				V[i] = t1;
+				V[i] = Module1.dodaj(ref V[i], ref t3);
 			}
 			t = t + dt;
 		}
@@ -469,13 +454,11 @@ namespace RenviNia
 				rx = 0.002 * (Module1.rand() % 1000) - 1;
 				ry = 0.002 * (Module1.rand() % 1000) - 1;
 
-				WK2 t0 = new WK2((Lpol - rf) * rx, (Hpol - rf) * ry);
-				R[i] = t0;
+				R[i] = new WK2((Lpol - rf) * rx, (Hpol - rf) * ry);
 				// The starting velocity components lie in [-1, 0.998].
 				rx = 0.002 * (Module1.rand() % 1000) - 1;
 				ry = 0.002 * (Module1.rand() % 1000) - 1;
-				WK2 t1 = new WK2(rx, ry);
-				V[i] = t1;
+				V[i] = new WK2(rx, ry);
 			}
 
 			if(twardeKule == WersjaTwardychKul)
@@ -492,7 +475,7 @@ namespace RenviNia
 			OknoW.Siatka();
 			OknoW.Osie();
 			OknoW.SlupkiFun(Diag, Color.Green);
-			OknoW.Funkcja((delegate*<double, double>)(&Module1.rozkladMaxwella), 0.0, 20.0, Color.Black);
+			OknoW.Funkcja(&Module1.rozkladMaxwella, 0.0, 20.0, Color.Black);
 		}
 
 		private void pictureBox1_Paint(System.Object sender, System.Windows.Forms.PaintEventArgs e)
@@ -520,8 +503,7 @@ namespace RenviNia
 				Okno.Kopiuj();
 			}
 
-			WK2 t2, t0;
-			WK2 t3, t1;
+			WK2 t1;
 			PudloP[0] = new WK2(-Lpol, -Hpol);
 			PudloK[0] = new WK2(-Lpol, Hpol);
 			PudloP[1] = new WK2(Lpol, -Hpol);
@@ -539,19 +521,14 @@ namespace RenviNia
 			}
 			else
 			{
-				t0 = new WK2(-Lpol, -Hpol);
-				PudloP[0] = t0;
-				t1 = new WK2(Lpol, -Hpol);
-				PudloK[0] = t1;
-				t2 = new WK2(-Lpol, Hpol);
-				PudloP[1] = t2;
-				t3 = new WK2(Lpol, Hpol);
-				PudloK[1] = t3;
+				PudloP[0] = new WK2(-Lpol, -Hpol);
+				PudloK[0] = new WK2(Lpol, -Hpol);
+				PudloP[1] = new WK2(-Lpol, Hpol);
+				PudloK[1] = new WK2(Lpol, Hpol);
 				Okno.LiniePK(PudloP, PudloK);
 			}
 			Okno.promien = Okno.ex(rf) - Okno.ex(0.0);
-			Color color = Color.Black;
-			Okno.pen.Color = color;
+			Okno.pen.Color = Color.Black;
 			Okno.DrawPunkty(R);
 			if(ukladPeriod == true)
 			{
@@ -559,18 +536,14 @@ namespace RenviNia
 				for(i = 0; i < NrZLewej.Length; i++)
 				{
 					t1 = new WK2(2 * Lpol, 0.0); // lewa
-					t0 = R[NrZLewej[i]];
-					t2 = Module1.dodaj(ref t0, ref t1);
-					NPP[i] = t2;
+					NPP[i] = Module1.dodaj(ref R[NrZLewej[i]], ref t1);
 				}
 				NPZ = new WK2[NrZPrawej.Length];
 
 				for(i = 0; i < NrZPrawej.Length; i++)
 				{
 					t1 = new WK2(2 * Lpol, 0.0); // prawa
-					t0 = R[NrZPrawej[i]];
-					t2 = Module1.odejmij(ref t0, ref t1);
-					NPZ[i] = t2;
+					NPZ[i] = Module1.odejmij(ref R[NrZPrawej[i]], ref t1);
 				}
 				Okno.pen.DashStyle = DashStyle.DashDotDot;
 				Okno.DrawPunkty(NPP);
@@ -582,15 +555,10 @@ namespace RenviNia
 
 		private void pictureBox1_Resize(System.Object sender, System.EventArgs e)
 		{
-			Color Zwykla;
-			int y, x;
-			y = Height;
-			x = Width;
-			toolStripStatusLabel1.Text = "rozmiar = ( " + x.ToString() + "; " + y.ToString() + ")";
-			Zwykla = Color.White;
+			toolStripStatusLabel1.Text = "rozmiar = ( " + Width.ToString() + "; " + Height.ToString() + ")";
 			// This handler is also wired to checkBoxTraj, so toggling trajectories clears the
 			// drawn paths.
-			Okno.GraphicsBMP()?.Clear(Zwykla);
+			Okno.GraphicsBMP()?.Clear(Color.White);
 			this.pictureBox1.Invalidate();
 		}
 
@@ -629,8 +597,7 @@ namespace RenviNia
 
 		private void button1_Click(System.Object sender, System.EventArgs e)
 		{
-			Form f2 = null;   // Form luźny ale Modal
-			f2 = new Form2();
+			Form f2 = new Form2();   // Form luźny ale Modal
 			f2.ShowDialog();
 			f2.Dispose();
 		}
@@ -639,15 +606,10 @@ namespace RenviNia
 		//  OGOLNY Z WIELU SUWAKOW
 		private void SBarAll_Scroll(System.Object sender, System.Windows.Forms.ScrollEventArgs e)
 		{
-			double dwa, dwaH;
-			double acmp;
-			int N;
-
 			if(sender == SBarN)
 			{
 				ZmienRozmiarTablic(SBarN.Value);
-				N = SBarN.Value;
-				labN.Text = "N =" + N.ToString();
+				labN.Text = "N =" + SBarN.Value.ToString();
 				IndeksyPeriodzcynych();
 			}
 			else if(sender == SBarH)
@@ -655,22 +617,19 @@ namespace RenviNia
 				// Slider value 50 gives Hpol = 15, and the L slider gives 0.4*50 = 20, matching
 				// the values set in Form1_Load.
 				Hpol = 0.3 * SBarH.Value;
-				dwaH = Hpol * 2;
-				labH.Text = "H =" + dwaH.ToString();
+				labH.Text = "H =" + (Hpol * 2).ToString();
 			}
 			else if(sender == SBarL)
 			{
 				Lpol = 0.4 * SBarL.Value;
-				dwa = Lpol * 2;
-				labL.Text = "L =" + dwa.ToString();
+				labL.Text = "L =" + (Lpol * 2).ToString();
 			}
 			else if(sender == SBarR)
 			{
 				// The slider step is 0.05, so value 40 gives rf = 2. Form1_Load uses the inverse
 				// of this.
 				rf = 0.05 * SBarR.Value;
-				acmp = rf;
-				labR.Text = "R =" + acmp.ToString();
+				labR.Text = "R =" + rf.ToString();
 			}
 			this.pictureBox1.Invalidate();
 		}
@@ -743,7 +702,7 @@ namespace RenviNia
 					// gives 123.9 and lands in bin 123. Speeds of 5.995 or more give 600 or above
 					// and are left out of the histogram.
 					ee = Math.Floor(100 * Module1.modul(ref V[i]) + 0.5); //prędkość 100 razy większa !!!
-					if(ee < 600)
+					if(ee < D.Length)
 						D[(int)ee] = D[(int)ee] + 1; 
 				}
 			}
@@ -759,7 +718,7 @@ namespace RenviNia
 			// The plot is refreshed every 200 counted ticks, and only after ik has passed zero.
 			if(ik > 0 && ik % 200 == 0)
 			{
-				for(j = 0; j < 600; j++)
+				for(j = 0; j < Diag.Length; j++)
 					Diag[j] = 100.0 * D[j] / (ik * lb);
 				this.pictureBox2.Invalidate();
 			}
@@ -781,11 +740,8 @@ namespace RenviNia
 		{
 			if(R.Length > 0)
 			{
-				WK2 t1;
-				WK2 t0 = new WK2(0.8 * Lpol, 0.8 * Hpol);
-				R[0] = t0;
-				t1 = new WK2(-2, 2.5);
-				V[0] = t1;
+				R[0] = new WK2(0.8 * Lpol, 0.8 * Hpol);
+				V[0] = new WK2(-2, 2.5);
 				// A very small step is used for the shot until the next tick recomputes dt.
 				dt = 0.00005;
 			}
@@ -798,9 +754,7 @@ namespace RenviNia
 
 		private void button3_Click(System.Object sender, System.EventArgs e)
 		{
-			Color Zwykla;
-			Zwykla = Color.White;
-			Okno.GraphicsBMP().Clear(Zwykla);
+			Okno.GraphicsBMP().Clear(Color.White);
 			this.pictureBox1.Invalidate();
 		}
 
@@ -817,8 +771,7 @@ namespace RenviNia
 		{
 			// The slider range 1..6000 gives a curve temperature from 0.001 to 6.
 			Module1.Trm = 0.001 * ScrollBar1.Value;
-			double a = Module1.Trm;
-			LabelTv.Text = "Trm= " + a.ToString();
+			LabelTv.Text = "Trm= " + Module1.Trm.ToString();
 			this.pictureBox2.Invalidate();
 		}
 
@@ -839,7 +792,7 @@ namespace RenviNia
 		private void button4_Click(System.Object sender, System.EventArgs e)
 		{
 			int i;
-			for(i = 0; i < 600; i++)
+			for(i = 0; i < Diag.Length; i++)
 			{
 				Diag[i] = 0;
 				D[i] = 0;
@@ -1263,8 +1216,7 @@ namespace RenviNia
 		{   //  jako destruktor z klasy
 			if(components != null)
 			{
-				IDisposable f = components;
-				if(f != null) { f.Dispose(); }
+				components.Dispose();
 			} //if
 		}
 
@@ -1278,9 +1230,9 @@ namespace RenviNia
 				{
 					try { base.Dispose(true); } finally
 					{
-						try { ((IDisposable)OknoW).Dispose(); } finally
+						try { OknoW.Dispose(); } finally
 						{
-							((IDisposable)Okno).Dispose();
+							Okno.Dispose();
 						}
 					}
 				}
